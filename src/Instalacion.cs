@@ -8,7 +8,7 @@ namespace DorteDor
     /// <summary>
     /// An installation groups companies and links users to them.
     /// </summary>
-    [MetadataType(typeof(PSIGMenuMetadata))]
+    [MetadataType(typeof(InstalacionMetadata))]
     public class Instalacion
     {
         private string _Descripcion;
