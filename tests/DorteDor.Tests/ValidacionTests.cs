@@ -13,9 +13,14 @@ namespace DorteDor.Tests
     /// </summary>
     public class ValidacionTests
     {
+        private static void Registrar(Type tipo)
+        {
+            TypeDescriptor.AddProviderTransparent(new AssociatedMetadataTypeTypeDescriptionProvider(tipo), tipo);
+        }
+
         private static List<ValidationResult> Validar(object entidad)
         {
-            TypeDescriptor.AddProviderTransparent(new AssociatedMetadataTypeTypeDescriptionProvider(entidad.GetType()), entidad.GetType());
+            Registrar(entidad.GetType());
             var resultados = new List<ValidationResult>();
             Validator.TryValidateObject(entidad, new ValidationContext(entidad), resultados, true);
             return resultados;
@@ -56,7 +61,7 @@ namespace DorteDor.Tests
 
             // Un valor sin pasar por el setter, como lo valida el enlace de un formulario.
             var empresa = new Empresa { Descripcion = "Central", DirectorioPsig = "d", UNCPsig = "u" };
-            Validar(empresa);
+            Registrar(typeof(Empresa));
             var resultados = new List<ValidationResult>();
             Assert.False(Validator.TryValidateProperty(new string('x', 257), new ValidationContext(empresa) { MemberName = "Descripcion" }, resultados));
             Assert.Equal(string.Format(Entidades._MaxLargo, Entidades.Empresa_Descripcion_Display, 256), resultados.Single().ErrorMessage);
@@ -65,11 +70,11 @@ namespace DorteDor.Tests
         [Fact]
         public void LasEtiquetasSalenDeRecursos()
         {
-            TypeDescriptor.AddProviderTransparent(new AssociatedMetadataTypeTypeDescriptionProvider(typeof(Empresa)), typeof(Empresa));
+            Registrar(typeof(Empresa));
             var propiedades = TypeDescriptor.GetProperties(typeof(Empresa));
             Assert.Equal(Entidades.Empresa_Descripcion_Display, ((DisplayAttribute)propiedades["Descripcion"].Attributes[typeof(DisplayAttribute)]).GetName());
             Assert.Equal(Entidades._CriterioAnteAusencia, ((DisplayAttribute)propiedades["CriterioAnteAusencia"].Attributes[typeof(DisplayAttribute)]).GetName());
-            TypeDescriptor.AddProviderTransparent(new AssociatedMetadataTypeTypeDescriptionProvider(typeof(Terminal)), typeof(Terminal));
+            Registrar(typeof(Terminal));
             var nombre = TypeDescriptor.GetProperties(typeof(Terminal))["Nombre"];
             Assert.Equal(Entidades.Terminal_Nombre_Display, ((DisplayAttribute)nombre.Attributes[typeof(DisplayAttribute)]).GetName());
             Assert.False(((DisplayFormatAttribute)nombre.Attributes[typeof(DisplayFormatAttribute)]).ConvertEmptyStringToNull);
