@@ -72,9 +72,7 @@ namespace DorteDor
 
         public override string ToString()
         {
-            // Nombre is used as the format string itself, so braces in a name throw
-            // FormatException, and a null Nombre throws ArgumentNullException.
-            return String.Format(Nombre);
+            return String.Format("{0}", Nombre);
         }
         #endregion
     }

@@ -65,6 +65,7 @@ namespace DorteDor
         public Instalacion(string pDescripcion)
         {
             Descripcion = pDescripcion;
+            this.Empresa = new HashSet<Empresa>();
             this.InstalacionUsuario = new HashSet<InstalacionUsuario>();
         }
         //

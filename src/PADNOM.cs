@@ -16,7 +16,7 @@ namespace DorteDor
     #endregion
 
     #region Padnom
-    [MetadataType(typeof(PSIGMenuMetadata))]
+    [MetadataType(typeof(PadnomMetadata))]
     public class Padnom
     {
         /// <summary>

@@ -48,7 +48,9 @@ namespace DorteDor.Tests
             var resultados = Validar(new Instalacion());
             Assert.Equal(string.Format(Entidades._Requerido, Entidades.Instalacion_Descripcion_Display), Mensaje(resultados, "Descripcion"));
             Assert.Equal(string.Format(Entidades._Requerido, Entidades.Instalacion_PM_Display), Mensaje(resultados, "EncriptadoPM"));
-            Assert.Empty(Validar(new Instalacion("Principal") { EncriptadoPM = "pm" }));
+            var instalacion = new Instalacion("Principal") { EncriptadoPM = "pm" };
+            instalacion.Empresa.Add(new Empresa { Descripcion = "Central" });
+            Assert.Empty(Validar(instalacion));
         }
 
         [Fact]
