@@ -72,10 +72,10 @@ namespace DorteDor
         //
         // Summary:
         //     Metodo para comparar la version de la fila con otro mensaje.
-        public bool EqualsVersionFila(MensajeGenerado pMensajesGenerados)
+        public bool EqualsVersionFila(MensajeGenerado pMensajeGenerado)
         {
             // Throws on a null argument and compares versions only.
-            return VersionFila == pMensajesGenerados.VersionFila;
+            return VersionFila == pMensajeGenerado.VersionFila;
         }
     }
 }
